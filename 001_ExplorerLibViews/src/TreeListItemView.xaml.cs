@@ -38,6 +38,12 @@ namespace ExplorerLib.Views
 
         private void ListBox_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
+            // A folder opens in this view; a file, or no selection yet, does nothing.
+            if (ItemType == FSItemType.Folder && SelectedPath != null)
+            {
+                PathTextInput.Text = SelectedPath;
+                Refresh();
+            }
         }
     }
 }
