@@ -1,4 +1,3 @@
-using ServiceLocator;
 using Xunit;
 
 namespace ServiceLocator.Tests
